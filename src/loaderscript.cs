@@ -997,8 +997,8 @@ public class loaderscript : MonoBehaviour {
 			popups[18].gameObject.SetActive (false);
 			popups[19].gameObject.SetActive (false);
 		}
-		// Level 6 uses part[5], enjine 10 and 11, camera zones 10 to 13, and index 10 and 11 for
-		// cubes, audience, welcome and mission cubes, and popups.
+		// Level 6 uses part[5], enjine 10 and 11, trains[5], camera zones 10 to 13, and index 10
+		// and 11 in the two-per-level groups.
 		if (PlayerPrefs.GetInt ("currentlevel") == 6) {
 			
 			if (enjineselection.p_id == 2) {
@@ -1168,12 +1168,14 @@ public class loaderscript : MonoBehaviour {
 			popups[13].gameObject.SetActive (false);
 			popups[14].gameObject.SetActive (false);
 			popups[15].gameObject.SetActive (false);
-			trains[6].gameObject.SetActive (true);
-			trains[7].gameObject.SetActive (false);
+			popups[16].gameObject.SetActive (false);
+			popups[17].gameObject.SetActive (false);
+			popups[18].gameObject.SetActive (false);
+			popups[19].gameObject.SetActive (false);
 		}
 
-		// Level 7 uses part[6], enjine 12 and 13, camera zones 12 to 15, and index 12 and 13 for
-		// audience, welcome and mission cubes, and popups.
+		// Level 7 uses part[6], enjine 12 and 13, trains[6], camera zones 12 to 15, and index 12
+		// and 13 in the two-per-level groups.
 		if (PlayerPrefs.GetInt ("currentlevel") == 7) {
 			
 			if (enjineselection.p_id == 2) {
@@ -1234,7 +1236,7 @@ public class loaderscript : MonoBehaviour {
 			trains[5].gameObject.SetActive (false);
 			trains[6].gameObject.SetActive (true);
 			trains[7].gameObject.SetActive (false);
-			trains[8].gameObject.SetActive (true);
+			trains[8].gameObject.SetActive (false);
 			trains[9].gameObject.SetActive (false);
 	
 		
@@ -1254,8 +1256,8 @@ public class loaderscript : MonoBehaviour {
 			cubes[13].gameObject.SetActive (true);
 			cubes[14].gameObject.SetActive (false);
 			cubes[15].gameObject.SetActive (false);
-			cubes[16].gameObject.SetActive (true);
-			cubes[17].gameObject.SetActive (true);
+			cubes[16].gameObject.SetActive (false);
+			cubes[17].gameObject.SetActive (false);
 			cubes[18].gameObject.SetActive (false);
 			cubes[19].gameObject.SetActive (false);
 			

@@ -91,8 +91,7 @@ shown=false;
 				Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
 				// Time must be set back to 1 before loading, or the next scene would start frozen.
 				Time.timeScale=1;
-				// Level values 1 to 8 all load gameplay; 9, 10 or any other value loads nothing
-				// here.
+				// Level values 1 to 10 all load gameplay; any other value loads nothing here.
 				if(PlayerPrefs.GetInt("currentlevel")==1){
 					Application.LoadLevel ("gameplay");
 				}
@@ -115,6 +114,9 @@ shown=false;
 					Application.LoadLevel ("gameplay");
 				}
 				else if(PlayerPrefs.GetInt("currentlevel")==8){
+					Application.LoadLevel ("gameplay");
+				}
+				else if(PlayerPrefs.GetInt("currentlevel")==9||PlayerPrefs.GetInt("currentlevel")==10){
 					Application.LoadLevel ("gameplay");
 				}
 			}

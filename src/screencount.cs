@@ -24,12 +24,12 @@ public static int inc=0;
 	
 	}
 	/// <summary>
-	/// Only colliders tagged Finish set incb; this script never reads it or resets it.
+	/// Only colliders tagged Finish set guiboolc, which shows the label; nothing resets it.
 	/// </summary>
 	void OnTriggerEnter (Collider a){
 		
 		if(a.transform.tag=="Finish"){
-			incb=true;
+			guiboolc=true;
 		}
 	}
 	void  OnGUI (){
@@ -41,7 +41,6 @@ public static int inc=0;
 		// substitute matrix - only scale is altered from standard
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		
-		// guiboolc is never set in this class, so the label depends on other scripts.
 		if(guiboolc==true){
 			GUI.Label(new Rect(60,70,100,100),"1/2",font);	
 		}

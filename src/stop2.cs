@@ -57,7 +57,7 @@ public class stop2 : MonoBehaviour {
 			// back to 1 when gameplay loads.
 			if (GUI.Button (new Rect (400, 550, 220, 75), string.Empty,restart)) {
 				Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
-				// Level values 1 to 8 load gameplay; any other stored value leaves the panel up.
+				// Level values 1 to 10 load gameplay; any other stored value leaves the panel up.
 				if(PlayerPrefs.GetInt("currentlevel")==1){
 					Application.LoadLevel ("gameplay");
 				}
@@ -80,6 +80,9 @@ public class stop2 : MonoBehaviour {
 					Application.LoadLevel ("gameplay");
 				}
 				else if(PlayerPrefs.GetInt("currentlevel")==8){
+					Application.LoadLevel ("gameplay");
+				}
+				else if(PlayerPrefs.GetInt("currentlevel")==9||PlayerPrefs.GetInt("currentlevel")==10){
 					Application.LoadLevel ("gameplay");
 				}
 			}

@@ -50,7 +50,7 @@ public float originalHeight = 768;	// Use this for initialization
 				Time.timeScale=1.0f;
 				Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
 
-				// Level values 1 to 8 load gameplay; other values do nothing.
+				// Level values 1 to 10 load gameplay; other values do nothing.
 				if(PlayerPrefs.GetInt("currentlevel")==1){
 					Application.LoadLevel ("gameplay");
 				}
@@ -73,6 +73,9 @@ public float originalHeight = 768;	// Use this for initialization
 					Application.LoadLevel ("gameplay");
 				}
 				else if(PlayerPrefs.GetInt("currentlevel")==8){
+					Application.LoadLevel ("gameplay");
+				}
+				else if(PlayerPrefs.GetInt("currentlevel")==9||PlayerPrefs.GetInt("currentlevel")==10){
 					Application.LoadLevel ("gameplay");
 				}
 			}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Each level N from 1 to 8 owns the camera pair cams[2N-2] and cams[2N-1], so cams needs at least
-/// 16 entries.
+/// Each level N from 1 to 10 owns the camera pair cams[2N-2] and cams[2N-1], so cams needs at least
+/// 20 entries.
 /// </summary>
 public class togglecams : MonoBehaviour {
 	public Vector3 scale;
@@ -16,6 +16,8 @@ public class togglecams : MonoBehaviour {
 	private bool six=false;
 	private bool seven=false;
 	private bool eight=false;
+	private bool nine=false;
+	private bool ten=false;
 	public GameObject[] cams;
 	public float originalWidth = 1024;  // define here the original resolution
 	public float originalHeight =768; // you used to create the GUI contents 
@@ -26,7 +28,7 @@ public class togglecams : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The level is reread from PlayerPrefs every frame, and any level outside 1 to 8 leaves
+		// The level is reread from PlayerPrefs every frame, and any level outside 1 to 10 leaves
 		// every camera as it is.
 		if (PlayerPrefs.GetInt("currentlevel") == 1) {
 			// A false flag, the starting state, shows the second camera of the pair, so a fresh
@@ -111,6 +113,26 @@ public class togglecams : MonoBehaviour {
 				cams [15].gameObject.SetActive (true);	
 			}
 		}
+		if (PlayerPrefs.GetInt("currentlevel") == 9) {
+			if (nine) {
+				cams [16].gameObject.SetActive (true);	
+				cams [17].gameObject.SetActive (false);
+			} 
+			else {
+				cams [16].gameObject.SetActive (false);	
+				cams [17].gameObject.SetActive (true);	
+			}
+		}
+		if (PlayerPrefs.GetInt("currentlevel") == 10) {
+			if (ten) {
+				cams [18].gameObject.SetActive (true);	
+				cams [19].gameObject.SetActive (false);
+			} 
+			else {
+				cams [18].gameObject.SetActive (false);	
+				cams [19].gameObject.SetActive (true);	
+			}
+		}
 		}
 	void OnGUI(){
 		// At a 2048x1536 screen the scale comes out as 2,2, so the button keeps its place relative
@@ -125,8 +147,8 @@ public class togglecams : MonoBehaviour {
 		// last flag.
 		if(!counter.gameover)
 		if (GUI.Button (new Rect (930, 121, 80, 74), string.Empty, btm)) {
-			// Only the current level's flag flips and all others go false, so a new level starts
-			// on its default camera.
+			// Only the current level's flag flips; levels 1 to 8 also set the others false, so a new
+			// level starts on its default camera.
 			if (PlayerPrefs.GetInt("currentlevel") == 1) {
 				one = !one;
 				two1=false;
@@ -206,6 +228,12 @@ public class togglecams : MonoBehaviour {
 				six=false;
 				seven=false;
 				eight=!eight;
+			}
+			if (PlayerPrefs.GetInt("currentlevel") == 9) {
+				nine=!nine;
+			}
+			if (PlayerPrefs.GetInt("currentlevel") == 10) {
+				ten=!ten;
 			}
 		}
 		// The saved matrix must be restored or later OnGUI calls draw at this scale.
