@@ -193,7 +193,7 @@ public static class Program {
 		Add<Camera_Distance>(camera);
 		// WaypointCam reads its children in Awake, so they come first.
 		var route = new GameObject("waypoints");
-		for (int i = 0; i < 4; i++) Child("waypoint" + i, route).transform.position = new Vector3(i % 2 * 60, 0, (i + 1) / 2 % 2 * 60);
+		for (int i = 1; i < 4; i++) Child("waypoint" + i, route).transform.position = new Vector3(i / 2 * 60, 0, i < 3 ? 60 : 0);
 		Add<WaypointCam>(route);
 		Add<FlyCam>(new GameObject("flycam")).transform.position = new Vector3(0, 20, -40);
 		Add<T4MPartSC>(new GameObject("terrain"));
