@@ -12,7 +12,15 @@ public static class Program {
 		Screen.width = args.Length > 0 ? int.Parse(args[0]) : 1024;
 		Screen.height = args.Length > 1 ? int.Parse(args[1]) : 768;
 		Console.Write(Begin());
-		for (string line; (line = Console.ReadLine()) != null;) Console.Write("> " + line + "\n" + Run(line));
+		for (string line; (line = Console.ReadLine()) != null;) {
+			Console.Write("> " + line + "\n");
+			try {
+				Console.Write(Run(line));
+			}
+			catch (Exception e) when (e is InvalidOperationException || e is FormatException || e is IndexOutOfRangeException) {
+				Console.WriteLine("not understood: no such object, or an argument missing");
+			}
+		}
 	}
 
 	public static string Begin() {
