@@ -96,15 +96,20 @@ namespace UnityEngine {
 	public static class GUI {
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 
-		static bool Show(string line, Rect position) {
+		/// <summary>Adds the screen line and returns the rect in screen pixels.</summary>
+		static Rect Show(string line, Rect position) {
 			Vector3 a = matrix.MultiplyPoint(new Vector3(position.x, position.y, 0));
 			Vector3 b = matrix.MultiplyPoint(new Vector3(position.x + position.width, position.y + position.height, 0));
 			Host.screen.Add(string.Format("{0} @{1:F0},{2:F0} {3:F0}x{4:F0}", line, a.x, a.y, b.x - a.x, b.y - a.y));
-			return Host.x >= a.x && Host.x < b.x && Host.y >= a.y && Host.y < b.y;
+			return new Rect(a.x, a.y, b.x - a.x, b.y - a.y);
+		}
+
+		static bool Pointed(Rect r) {
+			return Host.x >= r.x && Host.x < r.x + r.width && Host.y >= r.y && Host.y < r.y + r.height;
 		}
 
 		public static bool Button(Rect position, string text, GUIStyle style) {
-			return Show(("Button " + style.name + " " + text).TrimEnd(), position) && Host.tap;
+			return Pointed(Show(("Button " + style.name + " " + text).TrimEnd(), position)) && Host.tap;
 		}
 
 		public static void DrawTexture(Rect position, Texture image) {
@@ -117,10 +122,8 @@ namespace UnityEngine {
 
 		/// <summary>The value runs from topValue at the top edge to bottomValue at the bottom.</summary>
 		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue, GUIStyle slider, GUIStyle thumb) {
-			Vector3 a = matrix.MultiplyPoint(new Vector3(0, position.y, 0));
-			Vector3 b = matrix.MultiplyPoint(new Vector3(0, position.y + position.height, 0));
-			if (Show("VerticalSlider " + slider.name + " " + thumb.name, position) && (Host.tap || Host.held))
-				value = Mathf.Lerp(topValue, bottomValue, (Host.y - a.y) / (b.y - a.y));
+			Rect r = Show("VerticalSlider " + slider.name + " " + thumb.name, position);
+			if ((Host.tap || Host.held) && Pointed(r)) value = Mathf.Lerp(topValue, bottomValue, (Host.y - r.y) / r.height);
 			Host.screen[Host.screen.Count - 1] += string.Format(" value {0:F2}", value);
 			return value;
 		}
