@@ -191,7 +191,12 @@ public static class Program {
 		Add<counter>(hud);
 		Add<horn>(hud);
 		Add<pause2>(hud);
-		Add<togglecams>(hud).cams = Row("cams", 20);
+		GameObject[] cams = Add<togglecams>(hud).cams = Row("cams", 20);
+		// Level N's engine pair and camera pair ride on its train, trains[N-1].
+		for (int i = 0; i < 20; i++) {
+			loader.enjine[i].transform.parent = loader.trains[i / 2].transform;
+			cams[i].transform.parent = loader.trains[i / 2].transform;
+		}
 		Add<timerscript>(hud);
 		Add<overpop2>(hud);
 		Add<copyfinalpop2>(hud);

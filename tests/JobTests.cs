@@ -205,6 +205,7 @@ public class JobTests {
 		Run("tap 970 158");
 		Assert.False(Active("cams[" + (2 * level - 1) + "]"));
 		Assert.True(Active("cams[" + (2 * level - 2) + "]"));
+		Assert.False(Active("cams[" + 2 * level % 20 + "]"));
 	}
 
 	[Fact]

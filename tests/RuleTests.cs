@@ -29,6 +29,7 @@ public class RuleTests {
 		for (int k = 0; k < 20; k++) {
 			foreach (string group in new[] { "cubes", "audience", "welcomeandmissioncube", "popups" })
 				Assert.Equal(k / 2 == level - 1, Active(group + "[" + k + "]"));
+			if (k / 2 != level - 1) Assert.False(Active("enjine[" + k + "]"));
 			Assert.Equal((k - 2 * level + 22) % 20 < 4, Active("camcube[" + k + "]"));
 		}
 		Assert.Equal(p == 1, RenderSettings.fog);
