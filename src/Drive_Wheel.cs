@@ -32,6 +32,10 @@ public class Drive_Wheel : MonoBehaviour {
 			Target_Torque = Mathf.Lerp(0f, Max_Torque, Acceleration.accel);
 		}
 		
+		if (Acceleration.accel > 0){
+			This_RigidBody.angularDrag = Idle_Drag;
+		}
+		
 		if (Acceleration.accel < 0){
 			Target_Torque = 0f;
 			// Drag scales with brake depth, so accel -1 gives 5 with the default Brake_Drag.

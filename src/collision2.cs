@@ -26,7 +26,7 @@ public float originalHeight = 768;	// Use this for initialization
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		if(wel==true){
 			GUI.DrawTexture(new Rect(originalWidth/2-256,originalHeight/2-128,512,256),mission);
-			Invoke("hidewel",2f);
+			if(!IsInvoking("hidewel")) Invoke("hidewel",2f);
 		}
 		GUI.matrix = svMat; // restore matrix
 	}

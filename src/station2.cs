@@ -35,9 +35,8 @@ public float originalHeight = 768;	// Use this for initialization
 			popups2.two=false;
 			GUI.DrawTexture(new Rect(650,500,256,128),po);
 			GUI.Label(new Rect(420,300,100,100),"Station is ahead. Stop the Train.",fon);
-			// Invoke is queued again on every GUI pass while showing, so several hideone1 calls
-			// can be pending; each only sets the flag false.
-			Invoke("hideone1",2f);
+			// Only one hideone1 call is queued at a time, 2 seconds after the pop-up first shows.
+			if(!IsInvoking("hideone1")) Invoke("hideone1",2f);
 		}	
 		GUI.matrix = svMat; // restore matrix
 		// while within onGUI, any number of scale changes can be made, simply by repeating the two lines above.

@@ -37,7 +37,7 @@ public float originalHeight = 768;
 			GUI.Label(new Rect(420,300,100,100),"Station is ahead. Stop the Train.",fon);
 			// Invoke uses scaled time, so with timeScale at 0 the pop-up stays until time runs
 			// again.
-			Invoke("hideone1",2f);
+			if(!IsInvoking("hideone1")) Invoke("hideone1",2f);
 		}
 		GUI.matrix = svMat; // restore matrix
 		// while within onGUI, any number of scale changes can be made, simply by repeating the two lines above.

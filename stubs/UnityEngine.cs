@@ -74,6 +74,10 @@ namespace UnityEngine {
 			invokes.Add((b, method, Time.time + time));
 		}
 
+		internal static bool IsInvoking(MonoBehaviour b, string method) {
+			return invokes.Any(i => i.b == b && i.method == method);
+		}
+
 		internal static void Call(Component c, string message, object arg = null) {
 			var key = (c.GetType(), message);
 			if (!methods.TryGetValue(key, out var m))
@@ -215,6 +219,10 @@ namespace UnityEngine {
 	public class MonoBehaviour : Behaviour {
 		public void Invoke(string methodName, float time) {
 			Host.Invoke(this, methodName, time);
+		}
+
+		public bool IsInvoking(string methodName) {
+			return Host.IsInvoking(this, methodName);
 		}
 
 		public static void print(object message) {

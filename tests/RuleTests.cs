@@ -81,6 +81,8 @@ public class RuleTests {
 		Run("hold 970 555 2");
 		Assert.Equal(-Acceleration.accel * 5, train.angularDrag, 3);
 		Assert.Equal(2.5f, train.angularDrag, 1);
+		Run("hold 970 335 2");
+		Assert.Equal(0.1f, train.angularDrag);
 	}
 
 	[Fact]
