@@ -13,10 +13,9 @@ public class FlyCam : MonoBehaviour {
 		if(WaypointCam.waypoints.Length > 0)
 		{
 			//Get the position of the Waypoint
-			Vector3 targetpos = transform.InverseTransformPoint (new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z));
-			Vector3 targetpos2 = new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z);
+			Vector3 targetpos = transform.InverseTransformPoint (WaypointCam.waypoints[currentWaypoint].position);
 			//Rotate to face the waypoint
-			Quaternion targetRotation = Quaternion.LookRotation(targetpos2 - transform.position);
+			Quaternion targetRotation = Quaternion.LookRotation(WaypointCam.waypoints[currentWaypoint].position - transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation,targetRotation,Time.deltaTime * rotateSpeed);
 			
 			//Step Foward
