@@ -26,9 +26,9 @@ public static int inc=0;
 	/// <summary>
 	/// Only colliders tagged Finish set guiboolc, which shows the label; nothing resets it.
 	/// </summary>
-	void OnTriggerEnter (Collider a){
+	void OnTriggerEnter (Collider other){
 		
-		if(a.transform.tag=="Finish"){
+		if(other.transform.tag=="Finish"){
 			guiboolc=true;
 		}
 	}

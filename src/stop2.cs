@@ -20,10 +20,10 @@ public class stop2 : MonoBehaviour {
 	void Update () {
 	
 	}
-	void OnTriggerEnter(Collider diba1){
+	void OnTriggerEnter(Collider other){
 		
 		// Only the Player tag fails the mission; it also hides the station warning.
-		if(diba1.transform.tag=="Player"){
+		if(other.transform.tag=="Player"){
 			station2.ctwo=false;
 			falo=true;
 		}	

@@ -11,11 +11,11 @@ public class welcome : MonoBehaviour {
 	void Update () {
 	
 	}
-	void OnTriggerEnter(Collider r)
+	void OnTriggerEnter(Collider other)
 	{
 		// Only colliders tagged "people" trigger the sound, and it needs an AudioSource on this
 		// object.
-		if(r.transform.tag=="people")
+		if(other.transform.tag=="people")
 		{
 			audio.PlayOneShot(welcm);
 		}
