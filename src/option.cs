@@ -16,8 +16,8 @@ public class option : MonoBehaviour {
 		stop=false;
 	}
 	void OnTriggerStay (Collider other) {
-		// The player only counts as stopped at a speed of 1.0 or less; any other collider sets aud
-		// instead.
+		// The player only counts as stopped at a speed of 1.0 or less; anything else, a faster
+		// player included, sets aud instead.
 		if (other.gameObject.tag == "Player" && other.rigidbody.velocity.magnitude<=1.0f) {
 			stop=true;
 		}

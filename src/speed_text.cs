@@ -31,8 +31,7 @@ public float originalHeight = 768;
 		// Drawing stops while counter.gameover is true, which pause and all failure panels set.
 		if(counter.gameover==false){
 			GUI.DrawTexture(new Rect(30,100,202,67),speedBG);
-			// The speed is printed with its default ToString format, so the decimals are not
-			// rounded here.
+			// speedkmh is a whole number: Drive_Wheel truncates it.
 			GUI.Label(new Rect(90,100,100,70),Drive_Wheel.speedkmh.ToString(),fontstyle);
 		}
 		GUI.matrix = svMat; // restore matrix
